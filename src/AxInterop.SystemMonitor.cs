@@ -1,0 +1,143 @@
+namespace AxSystemMonitor {
+    
+    
+    /// <summary>
+    ///Handler for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnDblClick"/>.
+    ///</summary>
+    public delegate void DISystemMonitorEvents_OnDblClickEventHandler(object sender, DISystemMonitorEvents_OnDblClickEvent e);
+    
+    /// <summary>
+    ///Handler for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterDeleted"/>.
+    ///</summary>
+    public delegate void DISystemMonitorEvents_OnCounterDeletedEventHandler(object sender, DISystemMonitorEvents_OnCounterDeletedEvent e);
+    
+    /// <summary>
+    ///Handler for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterAdded"/>.
+    ///</summary>
+    public delegate void DISystemMonitorEvents_OnCounterAddedEventHandler(object sender, DISystemMonitorEvents_OnCounterAddedEvent e);
+    
+    /// <summary>
+    ///Handler for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterSelected"/>.
+    ///</summary>
+    public delegate void DISystemMonitorEvents_OnCounterSelectedEventHandler(object sender, DISystemMonitorEvents_OnCounterSelectedEvent e);
+
+    /// <summary>
+    ///Event arguments for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnDblClick"/>.
+    ///</summary>
+    public class DISystemMonitorEvents_OnDblClickEvent {
+        
+        // Members
+        
+        public int index;
+        
+        // Constructor
+        public DISystemMonitorEvents_OnDblClickEvent(int index) {
+            // The index is stored unchanged, so its meaning and range are whatever the charting
+            // control reports.
+            this.index = index;
+        }
+    }
+    
+    /// <summary>
+    ///Event arguments for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterDeleted"/>.
+    ///</summary>
+    public class DISystemMonitorEvents_OnCounterDeletedEvent {
+        
+        // Members
+        
+        public int iIndex;
+        
+        // Constructor
+        public DISystemMonitorEvents_OnCounterDeletedEvent(int iIndex) {
+            // Handlers receive the index exactly as the control sent it; it is not checked against
+            // the current counter list.
+            this.iIndex = iIndex;
+        }
+    }
+    
+    /// <summary>
+    ///Event arguments for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterAdded"/>.
+    ///</summary>
+    public class DISystemMonitorEvents_OnCounterAddedEvent {
+        
+        // Members
+        
+        public int iIndex;
+        
+        // Constructor
+        public DISystemMonitorEvents_OnCounterAddedEvent(int iIndex) {
+            this.iIndex = iIndex;
+        }
+    }
+    
+    /// <summary>
+    ///Event arguments for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnCounterSelected"/>.
+    ///</summary>
+    public class DISystemMonitorEvents_OnCounterSelectedEvent {
+        
+        // Members
+        
+        public int iIndex;
+        
+        // Constructor
+        public DISystemMonitorEvents_OnCounterSelectedEvent(int iIndex) {
+            this.iIndex = iIndex;
+        }
+    }
+    
+    /// <summary>
+    ///Multicaster class for events in the DISystemMonitorEvents interface.
+    ///</summary>
+    public class AxSystemMonitorEventMulticaster : SystemMonitor.DISystemMonitorEvents {
+        
+        // Members
+        
+        private AxSystemMonitor parent;
+
+        /// <summary>
+        /// Every callback is forwarded to this control, so the multicaster must be created with a
+        /// non-null parent before the COM source starts raising events, or the first callback
+        /// throws.
+        /// </summary>
+        public AxSystemMonitorEventMulticaster(AxSystemMonitor parent) {
+            this.parent = parent;
+        }
+
+        /// <summary>
+        /// Each method here implements the COM event interface; its name and parameter list must
+        /// match the interface so the runtime can route the call.
+        /// </summary>
+        public virtual void OnDblClick(int index) {
+            DISystemMonitorEvents_OnDblClickEvent e = new DISystemMonitorEvents_OnDblClickEvent(index);
+            // The parent control is passed as the sender rather than this multicaster, so handlers
+            // see the hosting control as the event source.
+            parent.RaiseOnOnDblClick(parent, e);
+        }
+        
+        public virtual void OnSampleCollected() {
+            // A fresh empty EventArgs is created on every sample, since this event carries no data
+            // of its own.
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnOnSampleCollected(parent, e);
+        }
+        
+        /// <summary>
+        /// The index is passed through exactly as the COM control reports it, with no range check
+        /// or translation.
+        /// </summary>
+        public virtual void OnCounterDeleted(int iIndex) {
+            DISystemMonitorEvents_OnCounterDeletedEvent e = new DISystemMonitorEvents_OnCounterDeletedEvent(iIndex);
+            parent.RaiseOnOnCounterDeleted(parent, e);
+        }
+        
+        public virtual void OnCounterAdded(int iIndex) {
+            DISystemMonitorEvents_OnCounterAddedEvent e = new DISystemMonitorEvents_OnCounterAddedEvent(iIndex);
+            parent.RaiseOnOnCounterAdded(parent, e);
+        }
+        
+        public virtual void OnCounterSelected(int iIndex) {
+            DISystemMonitorEvents_OnCounterSelectedEvent e = new DISystemMonitorEvents_OnCounterSelectedEvent(iIndex);
+            parent.RaiseOnOnCounterSelected(parent, e);
+        }
+    }
+}
