@@ -2,6 +2,69 @@ namespace AxSystemMonitor {
     
     
     /// <summary>
+    ///ActiveX host control for the System Monitor control; raises the control's events.
+    ///</summary>
+    public class AxSystemMonitor : System.Windows.Forms.AxHost {
+        
+        // Members
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        
+        // Constructor
+        public AxSystemMonitor() : base("c4d2d8e0-d1dd-11ce-940f-008029004347") {
+        }
+        
+        public event DISystemMonitorEvents_OnDblClickEventHandler OnDblClick;
+        
+        public event System.EventHandler OnSampleCollected;
+        
+        public event DISystemMonitorEvents_OnCounterDeletedEventHandler OnCounterDeleted;
+        
+        public event DISystemMonitorEvents_OnCounterAddedEventHandler OnCounterAdded;
+        
+        public event DISystemMonitorEvents_OnCounterSelectedEventHandler OnCounterSelected;
+        
+        protected override void CreateSink() {
+            AxSystemMonitorEventMulticaster eventMulticaster = new AxSystemMonitorEventMulticaster(this);
+            this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.GetOcx(), eventMulticaster, typeof(SystemMonitor.DISystemMonitorEvents));
+        }
+        
+        protected override void DetachSink() {
+            this.cookie.Disconnect();
+        }
+        
+        internal void RaiseOnOnDblClick(object sender, DISystemMonitorEvents_OnDblClickEvent e) {
+            if (this.OnDblClick != null) {
+                this.OnDblClick(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnSampleCollected(object sender, System.EventArgs e) {
+            if (this.OnSampleCollected != null) {
+                this.OnSampleCollected(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnCounterDeleted(object sender, DISystemMonitorEvents_OnCounterDeletedEvent e) {
+            if (this.OnCounterDeleted != null) {
+                this.OnCounterDeleted(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnCounterAdded(object sender, DISystemMonitorEvents_OnCounterAddedEvent e) {
+            if (this.OnCounterAdded != null) {
+                this.OnCounterAdded(sender, e);
+            }
+        }
+        
+        internal void RaiseOnOnCounterSelected(object sender, DISystemMonitorEvents_OnCounterSelectedEvent e) {
+            if (this.OnCounterSelected != null) {
+                this.OnCounterSelected(sender, e);
+            }
+        }
+    }
+    
+    /// <summary>
     ///Handler for the event <see cref="AxSystemMonitor.AxSystemMonitor.OnDblClick"/>.
     ///</summary>
     public delegate void DISystemMonitorEvents_OnDblClickEventHandler(object sender, DISystemMonitorEvents_OnDblClickEvent e);
